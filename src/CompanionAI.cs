@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class CompanionAI : MonoBehaviour
+{
+    public enum AiState { NormalAI, tempAI }
+    public AiState currentState;
+}

@@ -38,7 +38,6 @@ public class raycastCheck : MonoBehaviour
     void FixedUpdate()
     {
 
-        Vector3 origin = transform.position;
         Vector3 dir = transform.TransformDirection(Vector3.forward);
         if (shouldCast == true)
             {
